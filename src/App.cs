@@ -1,0 +1,6 @@
+namespace LearnWPF
+{
+    public partial class App : System.Windows.Application
+    {
+    }
+}
