@@ -44,10 +44,10 @@ namespace LearnWPF
 
         static RectangleShape GetFitExtent(RectangleShape sourceExtent, double mapScreenWidth, double mapScreenHeight)
         {
-            double mapWindowAspectRatio = Math.Min(sourceExtent.Width / mapScreenWidth, sourceExtent.Height / mapScreenHeight);
+            double resolution = Math.Min(sourceExtent.Width / mapScreenWidth, sourceExtent.Height / mapScreenHeight);
             var centerPoint = sourceExtent.GetCenterPoint();
-            double halfWidth = mapWindowAspectRatio * mapScreenWidth * 0.5;
-            double halfHeight = mapWindowAspectRatio * mapScreenHeight * 0.5;
+            double halfWidth = resolution * mapScreenWidth * 0.5;
+            double halfHeight = resolution * mapScreenHeight * 0.5;
 
             double left = centerPoint.X - halfWidth;
             double right = centerPoint.X + halfWidth;
