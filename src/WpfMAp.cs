@@ -27,10 +27,8 @@ namespace LearnWPF
             overlay.Layers.Add(rootLayer);
             rootLayer.Open();
             wpfMap.CurrentExtent = GetFitExtent(rootLayer.GetBoundingBox(), Width, Height);
-            var maximumScale = ExtentHelper.GetScale(wpfMap.CurrentExtent, (float)wpfMap.ActualWidth, wpfMap.MapUnit);
-            var minimumScale = ExtentHelper.GetScale(wpfMap.CurrentExtent, (float)wpfMap.ActualWidth, wpfMap.MapUnit, 10);
-            wpfMap.MinimumScale = minimumScale;
-            wpfMap.MaximumScale = maximumScale;
+            wpfMap.MinimumScale = ExtentHelper.GetScale(wpfMap.CurrentExtent, (float)wpfMap.ActualWidth, wpfMap.MapUnit, 10);
+            wpfMap.MaximumScale = ExtentHelper.GetScale(wpfMap.CurrentExtent, (float)wpfMap.ActualWidth, wpfMap.MapUnit);
             rootLayer.Close();
             wpfMap.MapTools.Logo.IsEnabled = false;
             overlay.TransitionEffect = TransitionEffect.None;
